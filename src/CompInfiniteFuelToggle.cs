@@ -29,6 +29,13 @@ public class CompInfiniteFuelToggle : ThingComp
     {
         foreach (Gizmo gizmo in base.CompGetGizmosExtra())
          yield return gizmo;
+        yield return new Command_Toggle
+        {
+            defaultLabel = "Infinite fuel",
+            defaultDesc = "While on, this building uses no fuel.",
+            isActive = () => PreventFuelConsumption,
+            toggleAction = ToggleFuelConsumption
+        };
     }
 
     private void ToggleFuelConsumption()
