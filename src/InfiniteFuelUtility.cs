@@ -1,13 +1,12 @@
 /*
  * Decides, for both fuel patches, whether a refuelable's building has its toggle switched on.
  */
-using Verse;
 namespace InfiniteFuel;
 public static class InfiniteFuelUtility
 {
     public static bool ShouldPreventFuelConsumption(RimWorld.CompRefuelable? refuelable)
     {
-        var parent = refuelable?.parent as ThingWithComps;
+        var parent = refuelable?.parent;
         if (parent == null)
          return false;
         var toggle = parent.GetComp<CompInfiniteFuelToggle>();
